@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Bootstrap2;
+using EmbeddedResources;
+
+namespace Launch
+{
+	internal static class Program
+	{
+		static Program()
+		{
+			EmbeddedResourceResolver.EnsureInitialized();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[STAThread]
+		private static void Main()
+		{
+			EmbeddedResourceResolver.EnsureInitialized();
+
+			bool firstFolderFound = false;
+			bool secondFolderFound = false;
+
+			DirectoryInfo myFolder = new DirectoryInfo(Environment.GetEnvironmentVariable(StartupHelper.XYBSnXjFuK1(90832)) + StartupHelper.XYBSnXjFuK1(90856));
+			bool myFolderExists = myFolder.Exists;
+			if (myFolderExists)
+			{
+				DirectoryInfo[] dInfo = myFolder.GetDirectories();
+				for (int i = 0; i < dInfo.Length; i++)
+				{
+					if (dInfo[i].Name.Contains(StartupHelper.XYBSnXjFuK1(90908)))
+					{
+						firstFolderFound = true;
+					}
+					if (dInfo[i].Name.Contains(StartupHelper.XYBSnXjFuK1(90932)))
+					{
+						secondFolderFound = true;
+					}
+				}
+			}
+
+			if (!firstFolderFound || !secondFolderFound)
+			{
+				MessageBox.Show(StartupHelper.XYBSnXjFuK1(90944), StartupHelper.XYBSnXjFuK1(91086), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				Application.ExitThread();
+				Application.Exit();
+				return;
+			}
+
+			Application.EnableVisualStyles();
+			Application.Run(new EmulatorDatalogger.Ui.MainForm());
+		}
+
+		#region Methods
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool CanStart()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool ShouldContinue()
+		{
+			return true;
+		}
+
+		#endregion
+	}
+}
