@@ -53,6 +53,14 @@ namespace EmbeddedResources
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void LoadResourceAssembly()
+		{
+			resourceAssembly = typeof(EmbeddedResourceResolver).Assembly;
+			resourceNames = resourceAssembly.GetManifestResourceNames();
+			isLoaded = true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EmbeddedResourceResolver()
 			: base()
 		{

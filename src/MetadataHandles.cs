@@ -28,6 +28,11 @@ namespace MetadataHandles
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void InitializeResolver(MetadataResolver resolver)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		static MetadataResolver()
 		{
 			MetadataModule = GetModuleHandle(((Module[])GetAssemblyModules(TypeFromHandle(typeof(MetadataResolver).TypeHandle).Assembly))[0]);

@@ -18,6 +18,12 @@ namespace Startup
 			InitializeInstance(this);
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void InitializeInstance(StartupHook hook)
+		{
+			isInitialized = true;
+		}
+
 		static StartupHook()
 		{
 			Bootstrap2.StartupHelper.RunInitializer();

@@ -61,7 +61,10 @@ namespace Data
 		analog2 = 16,
 		analog3 = 17,
 		accelTime = 18,
-		fuelUsage = 19
+		fuelUsage = 19,
+		VirtualDash = 20,
+		Gauges = 21,
+		Bargraph = 22
 	}
 
 	[DoNotObfuscate]

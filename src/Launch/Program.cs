@@ -50,7 +50,7 @@ namespace Launch
 			}
 
 			Application.EnableVisualStyles();
-			Application.Run(new EmulatorDatalogger.Ui.MainForm());
+			Application.Run(new Shell.MainForm());
 		}
 
 		#region Methods

@@ -33,7 +33,7 @@ namespace Primitives
 		#region Methods
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void ApplyOffset(GridPoint offset, ref EcuTuning.MainForm form)
+		internal void ApplyOffset(GridPoint offset, ref Shell.MainForm form)
 		{
 		}
 

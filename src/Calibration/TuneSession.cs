@@ -1,0 +1,6 @@
+namespace Calibration
+{
+	internal class TuneSession
+	{
+	}
+}

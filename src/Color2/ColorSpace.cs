@@ -1,0 +1,6 @@
+namespace Color2
+{
+	internal class ColorSpace
+	{
+	}
+}

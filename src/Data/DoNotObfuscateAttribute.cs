@@ -1,0 +1,8 @@
+using System;
+
+namespace Data
+{
+	internal sealed class DoNotObfuscateAttribute : Attribute
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace LayoutModel
+{
+	internal struct PanelPadding
+	{
+	}
+}
