@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using EmbeddedResources;
 using Xunit;
 
+// Application.OpenForms spans threads: the tests that open windows run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace EmulatorDatalogger.Tests
 {
     public class StartTests

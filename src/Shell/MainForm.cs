@@ -1,10 +1,12 @@
 using System;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Timers;
 using System.Windows.Forms;
 using Calibration;
+using SensorDisplay;
 
 namespace Shell
 {
@@ -27,6 +29,14 @@ namespace Shell
 		private object slot11;
 		private object slot12;
 		private object slot13;
+		private Color2.ColorSpace colorSpace;
+		private TuneSession session;
+		private Collection<DatalogDisplayControl> displays;
+		private DatalogDisplayControl datalogDisplay1;
+		private DatalogDisplayControl datalogDisplay2;
+		private DatalogDisplayControl datalogDisplay3;
+		private DatalogDisplayControl datalogDisplay4;
+		private System.Timers.Timer updateTimer;
 
 		#endregion
 
@@ -35,6 +45,7 @@ namespace Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal MainForm()
 		{
+			InitializeComponent();
 		}
 
 		#endregion
@@ -44,16 +55,23 @@ namespace Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MainForm_Load(object sender, EventArgs e)
 		{
+			updateTimer.Start();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && updateTimer != null)
+			{
+				updateTimer.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			updateTimer.Stop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,21 +82,97 @@ namespace Shell
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
+			colorSpace = new Color2.ColorSpace();
+			session = new TuneSession();
+			displays = new Collection<DatalogDisplayControl>();
+			datalogDisplay1 = new DatalogDisplayControl(ref colorSpace, ref session, ref displays);
+			datalogDisplay2 = new DatalogDisplayControl(ref colorSpace, ref session, ref displays);
+			datalogDisplay3 = new DatalogDisplayControl(ref colorSpace, ref session, ref displays);
+			datalogDisplay4 = new DatalogDisplayControl(ref colorSpace, ref session, ref displays);
+			updateTimer = new System.Timers.Timer();
+			((ISupportInitialize)updateTimer).BeginInit();
+			SuspendLayout();
+			// 
+			// datalogDisplay1
+			// 
+			datalogDisplay1.Location = new Point(12, 12);
+			datalogDisplay1.Name = "datalogDisplay1";
+			datalogDisplay1.Size = new Size(433, 200);
+			datalogDisplay1.TabIndex = 0;
+			// 
+			// datalogDisplay2
+			// 
+			datalogDisplay2.Location = new Point(457, 12);
+			datalogDisplay2.Name = "datalogDisplay2";
+			datalogDisplay2.Size = new Size(433, 200);
+			datalogDisplay2.TabIndex = 1;
+			// 
+			// datalogDisplay3
+			// 
+			datalogDisplay3.Location = new Point(12, 224);
+			datalogDisplay3.Name = "datalogDisplay3";
+			datalogDisplay3.Size = new Size(433, 200);
+			datalogDisplay3.TabIndex = 2;
+			// 
+			// datalogDisplay4
+			// 
+			datalogDisplay4.Location = new Point(457, 224);
+			datalogDisplay4.Name = "datalogDisplay4";
+			datalogDisplay4.Size = new Size(433, 200);
+			datalogDisplay4.TabIndex = 3;
+			// 
+			// displays
+			// 
+			displays.Add(datalogDisplay1);
+			displays.Add(datalogDisplay2);
+			displays.Add(datalogDisplay3);
+			displays.Add(datalogDisplay4);
+			// 
+			// updateTimer
+			// 
+			updateTimer.Interval = 250;
+			updateTimer.SynchronizingObject = this;
+			updateTimer.Elapsed += OnTimerElapsed;
+			// 
+			// MainForm
+			// 
+			ClientSize = new Size(902, 436);
+			Controls.Add(datalogDisplay1);
+			Controls.Add(datalogDisplay2);
+			Controls.Add(datalogDisplay3);
+			Controls.Add(datalogDisplay4);
+			Name = "MainForm";
+			Text = "Emulator Datalogger";
+			Load += MainForm_Load;
+			FormClosing += MainForm_FormClosing;
+			((ISupportInitialize)updateTimer).EndInit();
+			ResumeLayout(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void ApplyState(ref TuneSession session)
 		{
+			this.session = session;
+			foreach (DatalogDisplayControl display in displays)
+			{
+				display.ResetDisplay();
+			}
+			UpdateView();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateView()
 		{
+			foreach (DatalogDisplayControl display in displays)
+			{
+				display.RefreshDisplay();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnTimerElapsed(object sender, ElapsedEventArgs e)
 		{
+			UpdateView();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
