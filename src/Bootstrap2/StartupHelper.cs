@@ -18,7 +18,7 @@ namespace Bootstrap2
 		};
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string XYBSnXjFuK1(int offset)
+		internal static string GetString(int offset)
 		{
 			return strings[offset];
 		}

@@ -23,18 +23,18 @@ namespace Launch
 			bool firstFolderFound = false;
 			bool secondFolderFound = false;
 
-			DirectoryInfo myFolder = new DirectoryInfo(Environment.GetEnvironmentVariable(StartupHelper.XYBSnXjFuK1(90832)) + StartupHelper.XYBSnXjFuK1(90856));
+			DirectoryInfo myFolder = new DirectoryInfo(Environment.GetEnvironmentVariable(StartupHelper.GetString(90832)) + StartupHelper.GetString(90856));
 			bool myFolderExists = myFolder.Exists;
 			if (myFolderExists)
 			{
 				DirectoryInfo[] dInfo = myFolder.GetDirectories();
 				for (int i = 0; i < dInfo.Length; i++)
 				{
-					if (dInfo[i].Name.Contains(StartupHelper.XYBSnXjFuK1(90908)))
+					if (dInfo[i].Name.Contains(StartupHelper.GetString(90908)))
 					{
 						firstFolderFound = true;
 					}
-					if (dInfo[i].Name.Contains(StartupHelper.XYBSnXjFuK1(90932)))
+					if (dInfo[i].Name.Contains(StartupHelper.GetString(90932)))
 					{
 						secondFolderFound = true;
 					}
@@ -43,7 +43,7 @@ namespace Launch
 
 			if (!firstFolderFound || !secondFolderFound)
 			{
-				MessageBox.Show(StartupHelper.XYBSnXjFuK1(90944), StartupHelper.XYBSnXjFuK1(91086), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(StartupHelper.GetString(90944), StartupHelper.GetString(91086), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				Application.ExitThread();
 				Application.Exit();
 				return;
