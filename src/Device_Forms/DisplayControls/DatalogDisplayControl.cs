@@ -32,12 +32,12 @@ namespace SensorDisplay
         private Color2.ColorSpace _colorSpace;
         private TuneSession _session;
 
-        public event ReadingEventArgs ReadingChanged;
-        public event StatusEventArgs StatusChanged;
-        public event ValueEventArgs ValueChanged;
-        public event ScaleEventArgs ScaleChanged;
-        public event ConfigEventArgs ConfigChanged;
-        public event SelectionEventArgs SelectionChanged;
+        public event ReadingEventHandler ReadingChanged;
+        public event StatusEventHandler StatusChanged;
+        public event ValueEventHandler ValueChanged;
+        public event ScaleEventHandler ScaleChanged;
+        public event ConfigEventHandler ConfigChanged;
+        public event SelectionEventHandler SelectionChanged;
 
         internal DatalogDisplayControl(ref Color2.ColorSpace colorSpace, ref TuneSession session, ref Collection<DatalogDisplayControl> displays)
         {

@@ -2,10 +2,10 @@ using System;
 
 namespace SensorDisplay
 {
-    internal delegate void ReadingEventArgs(object sender, EventArgs e);
-    internal delegate void StatusEventArgs(object sender, EventArgs e);
-    internal delegate void ValueEventArgs(object sender, EventArgs e);
-    internal delegate void ScaleEventArgs(object sender, EventArgs e);
-    internal delegate void ConfigEventArgs(object sender, EventArgs e);
-    internal delegate void SelectionEventArgs(object sender, EventArgs e);
+    internal delegate void ReadingEventHandler(object sender, EventArgs e);
+    internal delegate void StatusEventHandler(object sender, EventArgs e);
+    internal delegate void ValueEventHandler(object sender, EventArgs e);
+    internal delegate void ScaleEventHandler(object sender, EventArgs e);
+    internal delegate void ConfigEventHandler(object sender, EventArgs e);
+    internal delegate void SelectionEventHandler(object sender, EventArgs e);
 }
