@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 internal class Bootstrapper
 {
 	static Bootstrapper()

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,7 +25,7 @@ namespace EmbeddedResources
 				{
 					LoadResourceAssembly();
 				}
-				return ((IEnumerable<string>)((Assembly)e).GetManifestResourceNames()).Concat<string>((IEnumerable<string>)((Assembly)resourceAssembly).GetManifestResourceNames()).ToArray<string>();
+				return ((Assembly)e).GetManifestResourceNames().Concat(resourceAssembly.GetManifestResourceNames()).ToArray();
 			}
 			return ((Assembly)e).GetManifestResourceNames();
 		}

@@ -35,7 +35,7 @@ namespace MetadataHandles
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static MetadataResolver()
 		{
-			MetadataModule = GetModuleHandle(((Module[])GetAssemblyModules(TypeFromHandle(typeof(MetadataResolver).TypeHandle).Assembly))[0]);
+			MetadataModule = GetModuleHandle(((Module[])GetAssemblyModules(typeof(MetadataResolver).Assembly))[0]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

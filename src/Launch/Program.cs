@@ -24,8 +24,7 @@ namespace Launch
 			bool secondFolderFound = false;
 
 			DirectoryInfo myFolder = new DirectoryInfo(Environment.GetEnvironmentVariable(StartupHelper.GetString(90832)) + StartupHelper.GetString(90856));
-			bool myFolderExists = myFolder.Exists;
-			if (myFolderExists)
+			if (myFolder.Exists)
 			{
 				DirectoryInfo[] dInfo = myFolder.GetDirectories();
 				for (int i = 0; i < dInfo.Length; i++)
