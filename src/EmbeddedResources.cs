@@ -17,17 +17,17 @@ namespace EmbeddedResources
 		private static bool isInitialized;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static string[] GetResourceNames(object e)
+		internal static string[] GetResourceNames(object assembly)
 		{
-			if (e == (object)Type.GetTypeFromHandle(MetadataHandles.MetadataResolver.TypeHandleFromToken(33554741)).Assembly)
+			if (assembly == (object)Type.GetTypeFromHandle(MetadataHandles.MetadataResolver.TypeHandleFromToken(33554741)).Assembly)
 			{
 				if (!isLoaded)
 				{
 					LoadResourceAssembly();
 				}
-				return ((Assembly)e).GetManifestResourceNames().Concat(resourceAssembly.GetManifestResourceNames()).ToArray();
+				return ((Assembly)assembly).GetManifestResourceNames().Concat(resourceAssembly.GetManifestResourceNames()).ToArray();
 			}
-			return ((Assembly)e).GetManifestResourceNames();
+			return ((Assembly)assembly).GetManifestResourceNames();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
