@@ -51,12 +51,6 @@ namespace MetadataHandles
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Type TypeFromHandle(RuntimeTypeHandle handle)
-		{
-			return Type.GetTypeFromHandle(handle);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetAssemblyModules(object assembly)
 		{
 			return ((Assembly)assembly).GetModules();
